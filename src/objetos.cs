@@ -1,0 +1,66 @@
+using UnityEngine;
+
+/// <summary>
+/// Removes this object when it is clicked while it is the item interactive_camara currently
+/// requests.
+/// </summary>
+public class objetos : MonoBehaviour {
+	public string seleccion;
+	public int aviso;
+	public int status;
+	void OnGUI() {
+		GameObject mc = GameObject.Find ("MainCam");
+		string name=gameObject.name;
+		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+		RaycastHit hit;
+
+		
+			
+			if(Physics.Raycast(ray, out hit,10000))
+			{
+				
+
+				if(hit.collider.gameObject.name==name)
+				{
+				// The component sees the aviso value from before interactive_camara's Update
+				// advances it, so the name still matches.
+				if(Input.GetMouseButton(0)){
+					seleccion=name;
+					aviso=mc.GetComponent<interactive_camara>().aviso;
+
+					if(aviso<mc.GetComponent<interactive_camara>().peticion.Length && mc.GetComponent<interactive_camara>().peticion[aviso]==name)
+					{
+
+						Destroy(gameObject);
+						// Gloves and shoes have a second paired object that must vanish too.
+						if(name=="guante"){
+								GameObject gone = GameObject.Find("guante 2");
+								Destroy(gone);
+						}
+						if(name=="zapatos"){
+								GameObject gone2 = GameObject.Find("zapatos 2");
+								Destroy(gone2);
+						}
+
+					}
+
+
+
+				}
+			}
+		}
+
+
+	}
+	
+	
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
