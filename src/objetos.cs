@@ -22,13 +22,13 @@ public class objetos : MonoBehaviour {
 
 				if(hit.collider.gameObject.name==name)
 				{
-				// The component sees the aviso value from before interactive_camara's Update
-				// advances it, so the name still matches.
+				// interactive_camara's Update runs before OnGUI and has already advanced aviso
+				// past the item just found, so that item is peticion[aviso-1].
 				if(Input.GetMouseButton(0)){
 					seleccion=name;
 					aviso=mc.GetComponent<interactive_camara>().aviso;
 
-					if(aviso<mc.GetComponent<interactive_camara>().peticion.Length && mc.GetComponent<interactive_camara>().peticion[aviso]==name)
+					if(aviso>0 && mc.GetComponent<interactive_camara>().peticion[aviso-1]==name)
 					{
 
 						Destroy(gameObject);

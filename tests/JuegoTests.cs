@@ -30,6 +30,14 @@ public class JuegoTests {
 		Assert.DoesNotContain("BIEN",f[5]+f[6]);
 		Assert.DoesNotContain("♪",f[6]);
 		Assert.DoesNotContain("Incorecto",f[6]);
+		Assert.StartsWith("(0, 0, 0) objetos: MainCam, ad\n",f[7]);
+	}
+
+	[Fact]
+	public void UnObjetoEncontradoDesaparece(){
+		string[] f=Jugar("click 300 140\nclick 120 140\n");
+		Assert.StartsWith("(0, 0, 0) objetos: MainCam, ad, guante, guante 2, zapatos, zapatos 2, Mascarilla, cubrebocas, gorro\n",f[1]);
+		Assert.StartsWith("(0, 0, 0) objetos: MainCam, ad, zapatos, zapatos 2, Mascarilla, cubrebocas, gorro\n",f[2]);
 	}
 
 	[Fact]
