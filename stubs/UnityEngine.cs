@@ -89,8 +89,8 @@ namespace UnityEngine {
 		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance) {
 			hit = default(RaycastHit);
 			foreach (GameObject g in GameObject.scene) {
-				hit.collider = g.GetComponent<Collider>();
-				if (hit.collider != null && hit.collider.rect.Contains(ray.origin)) return true;
+				Collider c = g.GetComponent<Collider>();
+				if (c != null && c.rect.Contains(ray.origin)) { hit.collider = c; return true; }
 			}
 			return false;
 		}
