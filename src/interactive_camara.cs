@@ -149,8 +149,7 @@ public class interactive_camara : MonoBehaviour {
 			}
 
 		// Undoing the roll every frame keeps the horizon level after combined pitch and yaw turns.
-		float r = -transform.eulerAngles.z;
-		transform.Rotate (0, 0, r);
+		transform.Rotate (0, 0, -transform.eulerAngles.z);
 		position_z=Input.acceleration.z;
 	
 	}

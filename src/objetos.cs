@@ -34,12 +34,10 @@ public class objetos : MonoBehaviour {
 						Destroy(gameObject);
 						// Gloves and shoes have a second paired object that must vanish too.
 						if(name=="guante"){
-								GameObject gone = GameObject.Find("guante 2");
-								Destroy(gone);
+								Destroy(GameObject.Find("guante 2"));
 						}
 						if(name=="zapatos"){
-								GameObject gone2 = GameObject.Find("zapatos 2");
-								Destroy(gone2);
+								Destroy(GameObject.Find("zapatos 2"));
 						}
 
 					}
