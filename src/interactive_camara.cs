@@ -12,14 +12,14 @@ public class interactive_camara : MonoBehaviour {
 	public float position_z;
 	float ux=0;
 	float uz=0;
-	int c;
+	int iguales;
 	void Start(){
 	
 		// The accelerometer baseline is taken at start; tilt is measured as the difference from
 		// it, and the baseline is re-taken later in Update.
 		uz=Input.acceleration.z;
 		ux=Input.acceleration.x;
-		c=0;
+		iguales=0;
 	}
 	void OnGUI(){
 		peticion[0]="guante";
@@ -136,16 +136,16 @@ public class interactive_camara : MonoBehaviour {
 		if(ux-Input.acceleration.x>0.09)
 			transform.Rotate(0,-1,0);
 
-		// c grows on frames where a reading equals the baseline. After 30 such counts the baseline
-		// resets to the current tilt.
+		// iguales grows on frames where a reading equals the baseline. After 30 such counts the
+		// baseline resets to the current tilt.
 		if(uz==Input.acceleration.z)
-				c++;
+				iguales++;
 		if(ux==Input.acceleration.x)
-				c++;
-			if(c>=30){
+				iguales++;
+			if(iguales>=30){
 				uz=Input.acceleration.z;
 				ux=Input.acceleration.x;
-				c=0;
+				iguales=0;
 			}
 
 		// Undoing the roll every frame keeps the horizon level after combined pitch and yaw turns.
